@@ -1,0 +1,108 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DriveStandIn;
+using WindowsFormsApp1;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// The program as Main starts it (Application.Run(new Form1())) on a thread of its own, joined
+    /// by a socat pseudo-terminal pair to the drive stand-in. Tests act on the windows through Invoke.
+    /// </summary>
+    static class Ui
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "servo-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string ProgramPort = Path.Combine(Folder, "program");
+        public static readonly Drive Drive;
+        public static readonly Form1 Form;
+
+        static Ui()
+        {
+            Directory.CreateDirectory(Folder);
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + ProgramPort + " pty,raw,echo=0,link=" + Path.Combine(Folder, "drive"))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => socat.Kill();
+            while (!File.Exists(Path.Combine(Folder, "drive")))
+                Thread.Sleep(20);
+            Drive = new Drive(Path.Combine(Folder, "drive"));
+            Drive.Start();
+            Thread thread = new Thread(() => Application.Run(new Form1())) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            while (Form1.F1 == null || !Form1.F1.IsHandleCreated)
+                Thread.Sleep(20);
+            Form = Form1.F1;
+            Do(() =>
+            {
+                Form.comboBox1.Text = ProgramPort;
+                Form.comboBox2.Text = "115200";
+            });
+        }
+
+        public static void Do(Action action)
+        {
+            Form.Invoke(action);
+        }
+
+        public static T Get<T>(Func<T> read)
+        {
+            return (T)Form.Invoke(read);
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Do(() => Find<Button>(form, button).PerformClick());
+        }
+
+        /// <summary>Clicks a button whose work opens dialogs, and answers each dialog in turn.</summary>
+        public static void ClickAnswering(Form form, string button, params Action<Form>[] answers)
+        {
+            IAsyncResult click = Form.BeginInvoke((Action)(() => Find<Button>(form, button).PerformClick()));
+            foreach (Action<Form> answer in answers)
+            {
+                Form dialog = null;
+                for (int i = 0; i < 500 && dialog == null; i++, Thread.Sleep(20))
+                    dialog = Get(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is Form1) && !(f is Form2) && f.Visible));
+                Assert.NotNull(dialog);
+                Do(() => answer(dialog));
+            }
+            Form.EndInvoke(click);
+        }
+
+        /// <summary>A file dialog's answer: types the path and presses Save or Open.</summary>
+        public static Action<Form> FileName(string path)
+        {
+            return dialog =>
+            {
+                AllControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Press(dialog, "Save", "Open");
+            };
+        }
+
+        public static void Press(Form dialog, params string[] texts)
+        {
+            AllControls(dialog).OfType<Button>().First(b => texts.Contains(b.Text)).PerformClick();
+        }
+
+        private static Control[] AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+        }
+    }
+}
