@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DriveStandIn;
@@ -68,6 +69,38 @@ namespace Tests
         public static void Click(Form form, string button)
         {
             Do(() => Find<Button>(form, button).PerformClick());
+        }
+
+        /// <summary>Calls a control's protected On... method, as a mouse or key would.</summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            Do(() => control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args }));
+        }
+
+        public static void ClickCell(DataGridView grid, int row, int column)
+        {
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, row));
+        }
+
+        /// <summary>Opens the trial-run window from Form1 and sets its port as the user would.</summary>
+        public static Form2 OpenForm2()
+        {
+            Click(Form, "button8");
+            Form2 form2 = Form2.F2;
+            Do(() =>
+            {
+                form2.comboBox1.Text = ProgramPort;
+                form2.comboBox2.Text = "115200";
+            });
+            return form2;
+        }
+
+        /// <summary>Waits for the next Monitor poll of timer1 to show its values.</summary>
+        public static void Poll(Form2 form2)
+        {
+            Do(() => form2.label7.Text = "?");
+            for (int i = 0; i < 200 && Get(() => form2.label7.Text) == "?"; i++)
+                Thread.Sleep(20);
         }
 
         /// <summary>Clicks a button whose work opens dialogs, and answers each dialog in turn.</summary>
