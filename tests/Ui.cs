@@ -38,11 +38,16 @@ namespace Tests
                 Thread.Sleep(20);
             Drive = new Drive(Path.Combine(Folder, "drive"));
             Drive.Start();
-            Thread thread = new Thread(() => Application.Run(new Form1())) { IsBackground = true };
+            ManualResetEvent loaded = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                Form1 form = new Form1();
+                form.Load += (s, e) => loaded.Set();
+                Application.Run(form);
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            while (Form1.F1 == null || !Form1.F1.IsHandleCreated)
-                Thread.Sleep(20);
+            loaded.WaitOne();
             Form = Form1.F1;
             Do(() =>
             {
@@ -107,13 +112,15 @@ namespace Tests
         public static void ClickAnswering(Form form, string button, params Action<Form>[] answers)
         {
             IAsyncResult click = Form.BeginInvoke((Action)(() => Find<Button>(form, button).PerformClick()));
+            Form answered = null;
             foreach (Action<Form> answer in answers)
             {
                 Form dialog = null;
                 for (int i = 0; i < 500 && dialog == null; i++, Thread.Sleep(20))
-                    dialog = Get(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is Form1) && !(f is Form2) && f.Visible));
+                    dialog = Get(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is Form1) && !(f is Form2) && f.Visible && f != answered));
                 Assert.NotNull(dialog);
-                Do(() => answer(dialog));
+                Form.BeginInvoke((Action)(() => answer(dialog)));
+                answered = dialog;
             }
             Form.EndInvoke(click);
         }
