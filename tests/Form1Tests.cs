@@ -15,6 +15,18 @@ namespace Tests
             return Ui.Get(() => Parameters.Rows[row].Cells[column].Value);
         }
 
+        /// <summary>Reads group P00 and opens one of its values for editing.</summary>
+        private static void EditValue(int row)
+        {
+            Ui.ClickCell(Groups, 0, 0);
+            Ui.Click(Ui.Form, "button2");
+            Ui.Do(() =>
+            {
+                Parameters.CurrentCell = Parameters.Rows[row].Cells[1];
+                Parameters.BeginEdit(true);
+            });
+        }
+
         [Fact]
         public void StartListsTheGroupsAndFillsThePortBoxes()
         {
@@ -92,12 +104,9 @@ namespace Tests
         [Fact]
         public void AValueTypedNegativeReachesTheDriveAsItsSixteenBitPattern()
         {
-            Ui.ClickCell(Groups, 0, 0);
-            Ui.Click(Ui.Form, "button2");
+            EditValue(2);
             Ui.Do(() =>
             {
-                Parameters.CurrentCell = Parameters.Rows[2].Cells[1];
-                Parameters.BeginEdit(true);
                 Parameters.EditingControl.Text = "-1000";
                 Parameters.EndEdit();
             });
@@ -110,13 +119,7 @@ namespace Tests
         [Fact]
         public void KeysInAValueAreDigitsBackspaceOrMinus()
         {
-            Ui.ClickCell(Groups, 0, 0);
-            Ui.Click(Ui.Form, "button2");
-            Ui.Do(() =>
-            {
-                Parameters.CurrentCell = Parameters.Rows[3].Cells[1];
-                Parameters.BeginEdit(true);
-            });
+            EditValue(3);
             Control box = Ui.Get(() => Parameters.EditingControl);
             KeyPressEventArgs letter = new KeyPressEventArgs('a');
             Ui.Raise(box, "OnKeyPress", letter);
@@ -127,7 +130,6 @@ namespace Tests
             Assert.False(minus.Handled);
             Assert.Equal("", Ui.Get(() => Ui.Form.label3.Text));
             Ui.Do(() => Parameters.CancelEdit());
-            Ui.Do(() => Parameters.EndEdit());
         }
 
         [Fact]
