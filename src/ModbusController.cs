@@ -470,100 +470,100 @@ namespace WindowsFormsApp1
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page00Values[i];
-                        // One register per frame. The returned task is not awaited; the send_delay
-                        // pause that follows spaces consecutive frames on the line.
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i), _temp);
+                        // One register per frame. Each write is waited for, so frames never overlap
+                        // on the port; the send_delay pause then spaces them on the line.
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page01Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page01Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 100), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 100), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page02Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page02Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 200), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 200), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page03Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page03Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 300), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 300), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page04Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page04Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 400), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 400), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page05Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page05Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 500), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 500), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page06Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page06Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 600), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 600), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page07Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page07Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 700), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 700), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page08Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page08Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 800), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 800), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page09Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page09Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 900), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 900), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page11Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page11Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1100), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1100), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page12Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page12Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1200), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1200), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page13Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page13Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1300), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1300), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     for (int i = 0; i < Page14Values.Length; i++)
                     {
                         ushort[] _temp = new ushort[1];
                         _temp[0] = Page14Values[i];
-                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1400), _temp);
+                        master.WriteMultipleRegistersAsync(1, (ushort)(i + 1400), _temp).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     send_Time.Stop();
@@ -603,7 +603,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page00Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
 
                                 }
@@ -617,7 +617,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page01Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 100), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 100), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -630,7 +630,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page02Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 200), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 200), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -643,7 +643,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page03Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 300), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 300), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -656,7 +656,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page04Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 400), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 400), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -669,7 +669,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page05Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 500), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 500), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -682,7 +682,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page06Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 600), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 600), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -695,7 +695,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page07Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 700), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 700), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -708,7 +708,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page08Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 800), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 800), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -721,7 +721,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page09Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 900), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 900), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -734,7 +734,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page11Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1100), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1100), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -747,7 +747,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page12Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1200), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1200), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -760,7 +760,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page13Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1300), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1300), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -773,7 +773,7 @@ namespace WindowsFormsApp1
                                 {
                                     ushort[] _temp = new ushort[1];
                                     _temp[0] = Page14Values[i];
-                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1400), _temp);
+                                    master.WriteMultipleRegistersAsync(1, (ushort)(i + 1400), _temp).Wait();
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
@@ -804,7 +804,7 @@ namespace WindowsFormsApp1
                     port.Open();
                     read_port();
                     ushort[] _temp = new ushort[] { 1 };
-                    master.WriteMultipleRegistersAsync(byte.Parse("1"), ushort.Parse("912"), _temp);
+                    master.WriteMultipleRegistersAsync(byte.Parse("1"), ushort.Parse("912"), _temp).Wait();
                     // The drive gets a full second to finish storing before the check.
                     System.Threading.Thread.CurrentThread.Join(1000);
                     if (master.ReadHoldingRegisters(byte.Parse("1"), ushort.Parse("912"), ushort.Parse("1"))[0]==2) {
@@ -910,19 +910,19 @@ namespace WindowsFormsApp1
                     temp0903[0] = (ushort)Spd;
                     temp0019[0] = (ushort)Accdec;
                     temp0900[0] = 1;
-                    master.WriteMultipleRegistersAsync(1, 4, temp0004);
+                    master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 901, temp0901);
+                    master.WriteMultipleRegistersAsync(1, 901, temp0901).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 902, temp0902);
+                    master.WriteMultipleRegistersAsync(1, 902, temp0902).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 903, temp0903);
+                    master.WriteMultipleRegistersAsync(1, 903, temp0903).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 19, temp0019);
+                    master.WriteMultipleRegistersAsync(1, 19, temp0019).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                     // The start command is written last, so every run parameter is already in
                     // place when 900 becomes 1.
-                    master.WriteMultipleRegistersAsync(1, 900, temp0900);
+                    master.WriteMultipleRegistersAsync(1, 900, temp0900).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -955,11 +955,11 @@ namespace WindowsFormsApp1
                     temp0004[0] = 8;
                     temp0019[0] = (ushort)Accdec;
                     temp0900[0] = 0;
-                    master.WriteMultipleRegistersAsync(1, 4, temp0004);
+                    master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 19, temp0019);
+                    master.WriteMultipleRegistersAsync(1, 19, temp0019).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 900, temp0900);
+                    master.WriteMultipleRegistersAsync(1, 900, temp0900).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1006,15 +1006,15 @@ namespace WindowsFormsApp1
                     else { temp0902[0] = (ushort)Pos_H; }
                     temp0903[0] = (ushort)Spd;
                     temp0900[0] = 1;
-                    master.WriteMultipleRegistersAsync(1, 4, temp0004);
+                    master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 901, temp0901);
+                    master.WriteMultipleRegistersAsync(1, 901, temp0901).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 902, temp0902);
+                    master.WriteMultipleRegistersAsync(1, 902, temp0902).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 903, temp0903);
+                    master.WriteMultipleRegistersAsync(1, 903, temp0903).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 900, temp0900);
+                    master.WriteMultipleRegistersAsync(1, 900, temp0900).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1060,15 +1060,15 @@ namespace WindowsFormsApp1
                     else { temp0902[0] = (ushort)Pos_H; }
                     temp0903[0] = (ushort)Spd;
                     temp0900[0] = 1;
-                    master.WriteMultipleRegistersAsync(1, 4, temp0004);
+                    master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 901, temp0901);
+                    master.WriteMultipleRegistersAsync(1, 901, temp0901).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 902, temp0902);
+                    master.WriteMultipleRegistersAsync(1, 902, temp0902).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 903, temp0903);
+                    master.WriteMultipleRegistersAsync(1, 903, temp0903).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 900, temp0900);
+                    master.WriteMultipleRegistersAsync(1, 900, temp0900).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1098,9 +1098,9 @@ namespace WindowsFormsApp1
                     ushort[] temp0900 = new ushort[1];
                     temp0004[0] = 8;
                     temp0900[0] = 0;
-                    master.WriteMultipleRegistersAsync(1, 4, temp0004);
+                    master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 900, temp0900);
+                    master.WriteMultipleRegistersAsync(1, 900, temp0900).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1131,13 +1131,13 @@ namespace WindowsFormsApp1
                     if (P0306[0] == 0)
                     {
                         temp0306[0] = 1;
-                        master.WriteMultipleRegistersAsync(1, 306, temp0306);
+                        master.WriteMultipleRegistersAsync(1, 306, temp0306).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     else
                     {
                         temp0306[0] = 0;
-                        master.WriteMultipleRegistersAsync(1, 306, temp0306);
+                        master.WriteMultipleRegistersAsync(1, 306, temp0306).Wait();
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                 }
@@ -1166,7 +1166,7 @@ namespace WindowsFormsApp1
                     read_port(); //--读取当前COM口参数信息
                     ushort[] temp0201 = new ushort[1];
                     temp0201[0] = 1;
-                    master.WriteMultipleRegistersAsync(1, 1201, temp0201);
+                    master.WriteMultipleRegistersAsync(1, 1201, temp0201).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1195,10 +1195,10 @@ namespace WindowsFormsApp1
                     read_port(); //--读取当前COM口参数信息
                     ushort[] temp0201 = new ushort[1];
                     temp0201[0] = 2;
-                    master.WriteMultipleRegistersAsync(1, 211, temp0201);
+                    master.WriteMultipleRegistersAsync(1, 211, temp0201).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                     temp0201[0] = 0;
-                    master.WriteMultipleRegistersAsync(1, 211, temp0201);
+                    master.WriteMultipleRegistersAsync(1, 211, temp0201).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1229,9 +1229,9 @@ namespace WindowsFormsApp1
                     ushort[] temp1205 = new ushort[1];
                     temp1204[0] = (ushort)Spd;
                     temp1205[0] = 1;
-                    master.WriteMultipleRegistersAsync(1, 1204, temp1204);
+                    master.WriteMultipleRegistersAsync(1, 1204, temp1204).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 1205, temp1205);
+                    master.WriteMultipleRegistersAsync(1, 1205, temp1205).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1259,7 +1259,7 @@ namespace WindowsFormsApp1
                     read_port(); //--读取当前COM口参数信息
                     ushort[] temp1205 = new ushort[1];
                     temp1205[0] = 0;
-                    master.WriteMultipleRegistersAsync(1, 1205, temp1205);
+                    master.WriteMultipleRegistersAsync(1, 1205, temp1205).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1355,19 +1355,19 @@ namespace WindowsFormsApp1
                 {
                     Set_port(2); //--修改COM口参数
                     port.Open(); //--打开COM口
-                    master.WriteMultipleRegistersAsync(1, 4, Form2.Init_P0004);
+                    master.WriteMultipleRegistersAsync(1, 4, Form2.Init_P0004).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 901, Form2.Init_P0901);
+                    master.WriteMultipleRegistersAsync(1, 901, Form2.Init_P0901).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 902, Form2.Init_P0902);
+                    master.WriteMultipleRegistersAsync(1, 902, Form2.Init_P0902).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 903, Form2.Init_P0903);
+                    master.WriteMultipleRegistersAsync(1, 903, Form2.Init_P0903).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 19, Form2.Init_P0019);
+                    master.WriteMultipleRegistersAsync(1, 19, Form2.Init_P0019).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 306, Form2.Init_P0306);
+                    master.WriteMultipleRegistersAsync(1, 306, Form2.Init_P0306).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    master.WriteMultipleRegistersAsync(1, 1204, Form2.Init_P1204);
+                    master.WriteMultipleRegistersAsync(1, 1204, Form2.Init_P1204).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
 
                 }

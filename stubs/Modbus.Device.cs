@@ -1,7 +1,7 @@
 // Stand-in for the NModbus4 package, which is not served here: only the members that
 // ModbusController calls, written from those calls. It speaks real Modbus RTU (functions 03 and
-// 16, CRC-16) over the SerialPort it is handed. Writes run on the caller's thread, in order, and
-// come back as a finished task; a missing answer, a Modbus exception or a bad frame throws.
+// 16, CRC-16) over the SerialPort it is handed. A write runs as a task of its own, which ends
+// once the drive has answered; a missing answer, a Modbus exception or a bad frame fails it.
 using System;
 using System.IO;
 using System.IO.Ports;
@@ -138,8 +138,7 @@ namespace Modbus.Device
                 request[8 + 2 * i] = (byte)data[i];
             }
             // The answer echoes the start address and the register count.
-            Transport.UnicastMessage(request, head => 6);
-            return Task.FromResult(0);
+            return Task.Run(() => Transport.UnicastMessage(request, head => 6));
         }
     }
 }

@@ -139,9 +139,20 @@ namespace Tests
             ushort read = ModbusController.Page14Values[89];
             Ui.Drive.Registers[1489] = (ushort)(read + 1);
             Ui.Drive.Registers[5] = (ushort)(ModbusController.Page00Values[5] + 1);
-            Ui.Click(Ui.Form, "button3");
+            Ui.Drive.Registers[1491] = (ushort)(ModbusController.Page14Values[91] + 1);
+            // A drive that takes longer to answer than the pause between writes.
+            Ui.Drive.Delay = 10;
+            try
+            {
+                Ui.Click(Ui.Form, "button3");
+            }
+            finally
+            {
+                Ui.Drive.Delay = 0;
+            }
             Assert.StartsWith("参数写入成功", Ui.Get(() => Ui.Form.label3.Text));
             Assert.Equal(read, Ui.Drive.Registers[1489]);
+            Assert.Equal(ModbusController.Page14Values[91], Ui.Drive.Registers[1491]);
             Assert.Equal(ModbusController.Page00Values[5], Ui.Drive.Registers[5]);
         }
 

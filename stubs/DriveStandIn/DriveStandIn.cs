@@ -16,6 +16,8 @@ namespace DriveStandIn
     {
         public const byte SlaveAddress = 1;
         public readonly ushort[] Registers = new ushort[65536];
+        /// <summary>Milliseconds the drive takes to answer, as a real drive on a slow line does.</summary>
+        public int Delay;
         private readonly SerialPort port;
         private Thread thread;
         private volatile bool running;
@@ -72,6 +74,7 @@ namespace DriveStandIn
                 {
                     byte[] answer = Answer(frame.ToArray());
                     frame.Clear();
+                    Thread.Sleep(Delay);
                     if (answer != null)
                         port.Write(answer, 0, answer.Length);
                 }
