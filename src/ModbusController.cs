@@ -245,16 +245,15 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)i, 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page00Values[i] = _temp[0];
-                                // Set after the first register of the group arrives. If a later
-                                // read throws, the group already counts as read and Send_one will
-                                // write it back, partial data included.
-                                P00read_OK = true;
-                                // Always true at this point because the group's own flag was just
-                                // set.
-                                if (Allread_OK || ExcelImporter.import_OK || P00read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            // Set once the whole group has arrived. If a read throws part
+                            // way, the group doesn't count as read and Send_one refuses it.
+                            P00read_OK = true;
+                            // Always true at this point because the group's own flag was just
+                            // set.
+                            if (Allread_OK || ExcelImporter.import_OK || P00read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 1:
@@ -264,11 +263,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i+100), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page01Values[i] = _temp[0];
-                                P01read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P01read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P01read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P01read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 2:
@@ -278,11 +277,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i+200), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page02Values[i] = _temp[0];
-                                P02read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P02read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P02read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P02read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 3:
@@ -292,11 +291,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 300), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page03Values[i] = _temp[0];
-                                P03read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P03read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P03read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P03read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 4:
@@ -306,11 +305,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 400), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page04Values[i] = _temp[0];
-                                P04read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P04read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P04read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P04read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 5:
@@ -320,11 +319,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 500), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page05Values[i] = _temp[0];
-                                P05read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P05read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P05read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P05read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 6:
@@ -334,11 +333,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 600), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page06Values[i] = _temp[0];
-                                P06read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P06read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P06read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P06read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 7:
@@ -348,11 +347,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 700), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page07Values[i] = _temp[0];
-                                P07read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P07read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P07read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P07read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 8:
@@ -362,11 +361,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 800), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page08Values[i] = _temp[0];
-                                P08read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P08read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P08read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P08read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 9:
@@ -376,11 +375,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 900), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page09Values[i] = _temp[0];
-                                P09read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P09read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P09read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P09read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 11:
@@ -390,11 +389,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1100), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page11Values[i] = _temp[0];
-                                P11read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P11read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P11read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P11read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 12:
@@ -404,11 +403,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1200), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page12Values[i] = _temp[0];
-                                P12read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P12read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P12read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P12read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 13:
@@ -418,11 +417,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1300), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page13Values[i] = _temp[0];
-                                P13read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P13read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P13read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P13read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                         case 14:
@@ -432,11 +431,11 @@ namespace WindowsFormsApp1
                                 _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1400), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page14Values[i] = _temp[0];
-                                P14read_OK = true;
-                                if (Allread_OK || ExcelImporter.import_OK || P14read_OK)
-                                {
-                                    Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
-                                }
+                            }
+                            P14read_OK = true;
+                            if (Allread_OK || ExcelImporter.import_OK || P14read_OK)
+                            {
+                                Form1.F1.dataGridView1.Columns[1].ReadOnly = false;//下载完成才支持修改
                             }
                             break;
                     }

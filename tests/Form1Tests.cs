@@ -93,8 +93,24 @@ namespace Tests
         [Fact]
         public void ReadGroupShowsTheDrivesValuesOfTheShownGroup()
         {
+            ModbusController.Allread_OK = false;
+            ModbusController.P11read_OK = false;
+            ExcelImporter.import_OK = false;
             Ui.Drive.Registers[1101] = 9;
             Ui.ClickCell(Groups, 11, 0);
+            Ui.Drive.Missing = 1102;
+            try
+            {
+                Ui.Click(Ui.Form, "button2");
+            }
+            finally
+            {
+                Ui.Drive.Missing = -1;
+            }
+            Assert.EndsWith("参数上传失败!!!", Ui.Get(() => Ui.Form.label3.Text));
+            Assert.False(ModbusController.P11read_OK);
+            Ui.Click(Ui.Form, "button4");
+            Assert.Equal("当前页无参数值下载，请先上传参数！！！", Ui.Get(() => Ui.Form.label3.Text));
             Ui.Click(Ui.Form, "button2");
             Assert.True(ModbusController.P11read_OK);
             Assert.Equal((short)9, Cell(1, "当前值"));

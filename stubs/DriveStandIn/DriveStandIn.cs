@@ -18,6 +18,8 @@ namespace DriveStandIn
         public readonly ushort[] Registers = new ushort[65536];
         /// <summary>Milliseconds the drive takes to answer, as a real drive on a slow line does.</summary>
         public int Delay;
+        /// <summary>A register the drive doesn't have: a request that covers it is answered with exception 02.</summary>
+        public int Missing = -1;
         private readonly SerialPort port;
         private Thread thread;
         private volatile bool running;
@@ -103,7 +105,7 @@ namespace DriveStandIn
             List<byte> answer = new List<byte> { request[0], request[1] };
             if (request[1] != 3 && request[1] != 16)
                 return Exception(answer, 1);
-            if (count == 0 || start + count > Registers.Length)
+            if (count == 0 || start + count > Registers.Length || (start <= Missing && Missing < start + count))
                 return Exception(answer, 2);
             if (request[1] == 3)
             {
