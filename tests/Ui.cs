@@ -38,22 +38,27 @@ namespace Tests
                 Thread.Sleep(20);
             Drive = new Drive(Path.Combine(Folder, "drive"));
             Drive.Start();
-            ManualResetEvent loaded = new ManualResetEvent(false);
+            // Shown, not Load: under Mono, Load comes before the window exists, and an Invoke then
+            // runs on the calling thread, beside the window's own first layout.
+            ManualResetEvent shown = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
                 Form1 form = new Form1();
-                form.Load += (s, e) => loaded.Set();
+                form.Shown += (s, e) => shown.Set();
                 Application.Run(form);
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            loaded.WaitOne();
-            Form = Form1.F1;
-            Do(() =>
+            shown.WaitOne();
+            // The window's thread runs this; it names no field of Ui, whose initialisation this is.
+            Form1 form1 = Form1.F1;
+            string port = ProgramPort;
+            form1.Invoke((Action)(() =>
             {
-                Form.comboBox1.Text = ProgramPort;
-                Form.comboBox2.Text = "115200";
-            });
+                form1.comboBox1.Text = port;
+                form1.comboBox2.Text = "115200";
+            }));
+            Form = form1;
         }
 
         public static void Do(Action action)
