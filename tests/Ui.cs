@@ -33,7 +33,7 @@ namespace Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             });
-            AppDomain.CurrentDomain.DomainUnload += (s, e) => socat.Kill();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => socat.Kill();
             while (!File.Exists(Path.Combine(Folder, "drive")))
                 Thread.Sleep(20);
             Drive = new Drive(Path.Combine(Folder, "drive"));
