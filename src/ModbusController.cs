@@ -462,6 +462,9 @@ namespace WindowsFormsApp1
             {
                 try
                 {
+                    // As in Send_one: values are written only once they were read or imported, so
+                    // the arrays' initial zeros never reach the drive.
+                    if (!(Allread_OK || ExcelImporter.import_OK)) { hint1(); return; }
                     Set_port(1);
                     port.Open();
                     read_port();

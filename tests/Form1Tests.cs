@@ -173,7 +173,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WritingAGroupThatWasNotReadIsRefused()
+        public void WritingWhatWasNotReadIsRefused()
         {
             ModbusController.Allread_OK = false;
             ModbusController.P05read_OK = false;
@@ -182,6 +182,9 @@ namespace Tests
             Ui.ClickCell(Groups, 5, 0);
             Ui.Click(Ui.Form, "button4");
             Ui.ClickCell(Groups, 0, 0);
+            Assert.Equal("当前页无参数值下载，请先上传参数！！！", Ui.Get(() => Ui.Form.label3.Text));
+            Assert.Equal(77, Ui.Drive.Registers[500]);
+            Ui.Click(Ui.Form, "button3");
             Assert.Equal("当前页无参数值下载，请先上传参数！！！", Ui.Get(() => Ui.Form.label3.Text));
             Assert.Equal(77, Ui.Drive.Registers[500]);
         }
