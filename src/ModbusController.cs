@@ -834,8 +834,8 @@ namespace WindowsFormsApp1
                 try
                 {
                     // The snapshot is taken only while Form2 is still locked. Setting Unlock
-                    // afterwards stops later calls from overwriting the saved values with
-                    // trial-run values.
+                    // afterwards stops later calls, until Move has restored the values, from
+                    // overwriting the saved values with trial-run values.
                     if (!Form2.Unlock)
                     {
                         Set_port(2);
@@ -1371,7 +1371,9 @@ namespace WindowsFormsApp1
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                     master.WriteMultipleRegistersAsync(1, 1204, Form2.Init_P1204).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-
+                    // Restored, so the next connect saves the drive's values afresh, including
+                    // any written from Form1 in between.
+                    Form2.Unlock = false;
                 }
                 catch (Exception e)
                 {

@@ -146,6 +146,11 @@ namespace Tests
             Ui.Click(form2, "button8");
             Ui.Do(() => form2.Close());
             Assert.Equal(new ushort[] { 3, 11, 40, 60, 1 }, new[] { Registers[4], Registers[901], Registers[19], Registers[1204], Registers[306] });
+            // Changed from Form1 between two trial runs: the next run saves and restores the new value.
+            Registers[4] = 6;
+            form2 = Connected(1);
+            Ui.Do(() => form2.Close());
+            Assert.Equal(6, Registers[4]);
         }
 
         [Fact]
