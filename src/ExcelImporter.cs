@@ -105,15 +105,14 @@ namespace WindowsFormsApp1
                         {
                             // Every row is validated into tempvalue before any register array is
                             // written, so one bad cell leaves all arrays unchanged.
-                            if (int.TryParse(GetCellValue(row.GetCell(1)), out int temInt))
+                            // Only values that fit a register, from -65536 to 65535, pass.
+                            if (int.TryParse(GetCellValue(row.GetCell(1)), out int temInt) && temInt >= -65536 && temInt <= 65535)
                             {
                                 var data = int.Parse(GetCellValue(row.GetCell(1)));
                                 if (data < 0)
                                 {
                                     // Negative values go back to unsigned register form: -1
-                                    // becomes 65535 and -32768 becomes 32768. A value above 65535
-                                    // or below -65536 makes Convert.ToUInt16 throw
-                                    // OverflowException further down, and nothing here catches it.
+                                    // becomes 65535 and -32768 becomes 32768.
                                     tempvalue.Add((65536 + data).ToString());
                                 }
                                 else

@@ -80,6 +80,7 @@ namespace Tests
         [Theory]
         [InlineData(304, "1", "读取参数表格内的参数数量与实际不一致!!!\r\n导入失败")]
         [InlineData(305, "abc", "读取参数表格内参数值有无效字符!!!\r\n导入失败")]
+        [InlineData(305, "70000", "读取参数表格内参数值有无效字符!!!\r\n导入失败")]
         public void ABadSheetIsRefusedAndChangesNothing(int rows, string value, string message)
         {
             string path = Path.Combine(Ui.Folder, "bad" + rows + ".xlsx");
