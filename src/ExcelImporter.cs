@@ -44,10 +44,11 @@ namespace WindowsFormsApp1
                 FileInfo fileInfo = new FileInfo(fileDir);
                 if (fileInfo.Exists)
                 {
-                    FileStream fileStream = fileInfo.OpenRead();
-                    // The match is case-sensitive: ".XLS" or ".XLSX" selects no reader, so
-                    // workbook stays null and the null check below reports the failure.
-                    switch (fileInfo.Extension)
+                    // using closes the file also when a reader throws on a broken file. The match
+                    // ignores case, so ".XLS" reads like ".xls". Any other extension selects no
+                    // reader and the null check below reports the failure.
+                    using (FileStream fileStream = fileInfo.OpenRead())
+                    switch (fileInfo.Extension.ToLowerInvariant())
                     {
                         case ".xls":
                             //把xls文件读入workbook变量里，之后就可以关闭了
@@ -60,7 +61,6 @@ namespace WindowsFormsApp1
                             workbook = new XSSFWorkbook(fileStream);
                             break;
                     }
-                    fileStream.Close();
                 }
             }
             catch (Exception ex)
@@ -80,8 +80,8 @@ namespace WindowsFormsApp1
             }
 
             ISheet sheet = workbook.GetSheetAt(0);//获取文件第一个sheet工作区
-            // Row 0 (the header) must exist, or GetRow(0) returns null and this line throws.
-            int cellCount = sheet.GetRow(0).LastCellNum;
+            // A sheet without a header row counts 0 cells here; its row count is checked below.
+            int cellCount = sheet.GetRow(0)?.LastCellNum ?? 0;
             // LastRowNum is the zero-based index of the last row. With the header in row 0, it
             // equals the number of data rows: a header plus 300 rows gives 300.
             int rowCount = sheet.LastRowNum;
@@ -258,9 +258,10 @@ namespace WindowsFormsApp1
                     try
                     {
                         // Evaluation replaces the formula with its result so ToString() returns
-                        // the value. If evaluation throws, the cell's cached numeric result is
+                        // the value. The workbook gives the evaluator for its own format (.xls or
+                        // .xlsx). If evaluation throws, the cell's cached numeric result is
                         // returned instead.
-                        HSSFFormulaEvaluator formulaEvaluator = new HSSFFormulaEvaluator(book);
+                        IFormulaEvaluator formulaEvaluator = book.GetCreationHelper().CreateFormulaEvaluator();
                         formulaEvaluator.EvaluateInCell(cell);
                         return cell.ToString();
                     }

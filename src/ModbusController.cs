@@ -91,8 +91,8 @@ namespace WindowsFormsApp1
             {
                 try
                 {
-                    // Configures the port from Form1's combo boxes. Set_port catches its own
-                    // errors, so a bad setting surfaces at Open below instead.
+                    // Configures the port from Form1's combo boxes. A bad setting throws, so the
+                    // port isn't opened with the old one.
                     Set_port(1);
                     port.Open();
                     // One dummy read of register 306 before the real reads start. Its errors are
@@ -1407,7 +1407,7 @@ namespace WindowsFormsApp1
                     // example, "8N1" gives 8 data bits, no parity and one stop bit.
                     port.DataBits = Convert.ToInt32(Form1.F1.comboBox3.Text.Substring(0, 1));
                     if (Form1.F1.comboBox3.Text.Substring(2, 1) == "1") { port.StopBits = StopBits.One; }
-                    if (Form1.F1.comboBox3.Text.Substring(2, 1) == "1.5") { port.StopBits = StopBits.OnePointFive; }
+                    if (Form1.F1.comboBox3.Text.Substring(2) == "1.5") { port.StopBits = StopBits.OnePointFive; }
                     if (Form1.F1.comboBox3.Text.Substring(2, 1) == "2") { port.StopBits = StopBits.Two; }
                     if (Form1.F1.comboBox3.Text.Substring(1, 1) == "N") { port.Parity = Parity.None; }
                     if (Form1.F1.comboBox3.Text.Substring(1, 1) == "O") { port.Parity = Parity.Odd; }
@@ -1419,7 +1419,7 @@ namespace WindowsFormsApp1
                     port.BaudRate = Convert.ToInt32(Form2.F2.comboBox2.Text);
                     port.DataBits = Convert.ToInt32(Form2.F2.comboBox3.Text.Substring(0, 1));
                     if (Form2.F2.comboBox3.Text.Substring(2, 1) == "1") { port.StopBits = StopBits.One; }
-                    if (Form2.F2.comboBox3.Text.Substring(2, 1) == "1.5") { port.StopBits = StopBits.OnePointFive; }
+                    if (Form2.F2.comboBox3.Text.Substring(2) == "1.5") { port.StopBits = StopBits.OnePointFive; }
                     if (Form2.F2.comboBox3.Text.Substring(2, 1) == "2") { port.StopBits = StopBits.Two; }
                     if (Form2.F2.comboBox3.Text.Substring(1, 1) == "N") { port.Parity = Parity.None; }
                     if (Form2.F2.comboBox3.Text.Substring(1, 1) == "O") { port.Parity = Parity.Odd; }
@@ -1433,11 +1433,12 @@ namespace WindowsFormsApp1
             catch (Exception e)
             {
                 // Errors are shown on both forms, because this method does not know which one is
-                // visible.
+                // visible, and passed on so the caller doesn't open the port with old settings.
                 Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
                 Form2.F2.label15.Text = e.Message.ToString();
                 Form1.F1.label3.ForeColor = System.Drawing.Color.OrangeRed;
                 Form1.F1.label3.Text = e.Message.ToString();
+                throw;
             }
             // Leaves the port closed so the caller's Open applies the new settings.
             port.Close();
