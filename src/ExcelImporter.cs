@@ -19,7 +19,7 @@ namespace WindowsFormsApp1
         /// <summary>
         /// 导入excel
         /// </summary>
-        public void GetExcelDataTable(string fileName)
+        public void ImportExcel(string fileName)
         {
             // Reset first so that after a failed import p_show does not treat older values as
             // imported.

@@ -14,7 +14,7 @@ namespace WindowsFormsApp1
         /// <summary>
         /// 当前显示的参数组
         /// </summary>
-        public static int count;
+        public static int CurrentGroup;
 
         /// <summary>
         /// Row i of the group grid loads group Pi.
@@ -43,8 +43,8 @@ namespace WindowsFormsApp1
             comboBox2.SelectedIndex = 0;
             comboBox3.SelectedIndex = 0;
             FormLayoutHelper.setTag(this);
-            FormLayoutHelper.ScaleX = Width;
-            FormLayoutHelper.ScaleY = Height;
+            FormLayoutHelper.OriginalWidth = Width;
+            FormLayoutHelper.OriginalHeight = Height;
             Resize += FormLayoutHelper.Form1_Resize;
         }
 
@@ -55,15 +55,15 @@ namespace WindowsFormsApp1
             {
                 return;
             }
-            count = e.RowIndex;
-            GroupLoaders[count]();
+            CurrentGroup = e.RowIndex;
+            GroupLoaders[CurrentGroup]();
             FormLayoutHelper.p_show();
         }
 
         //参数说明
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            ParameterGridLoader.explain(count, e.RowIndex);
+            ParameterGridLoader.explain(CurrentGroup, e.RowIndex);
         }
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -78,7 +78,7 @@ namespace WindowsFormsApp1
             try
             {
                 int data = Convert.ToInt32(dataGridView1.Rows[e.RowIndex].Cells[1].Value);
-                Page(count)[e.RowIndex] = Convert.ToUInt16(data < 0 ? 65536 + data : data);
+                Page(CurrentGroup)[e.RowIndex] = Convert.ToUInt16(data < 0 ? 65536 + data : data);
             }
             catch (Exception ex)
             {
@@ -108,7 +108,7 @@ namespace WindowsFormsApp1
         //读取当前组
         private void button2_Click(object sender, EventArgs e)
         {
-            ModbusController.ReadOne(count);
+            ModbusController.ReadOne(CurrentGroup);
             FormLayoutHelper.p_show();
         }
 
@@ -121,7 +121,7 @@ namespace WindowsFormsApp1
         //写入当前组
         private void button4_Click(object sender, EventArgs e)
         {
-            ModbusController.Send_one(count);
+            ModbusController.Send_one(CurrentGroup);
         }
 
         //保存到断电保持区
@@ -139,7 +139,7 @@ namespace WindowsFormsApp1
         //导入Excel
         private void button7_Click(object sender, EventArgs e)
         {
-            new ExcelImporter().GetExcelDataTable("参数文件");
+            new ExcelImporter().ImportExcel("参数文件");
         }
 
         //打开试运行窗口

@@ -105,7 +105,7 @@ namespace WindowsFormsApp1
         private void Form2_FormClosing(object sender, FormClosingEventArgs e)
         {
             timer1.Enabled = false;
-            ModbusController.Move();
+            ModbusController.Restore();
         }
     }
 }

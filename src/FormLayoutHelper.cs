@@ -11,14 +11,14 @@ namespace WindowsFormsApp1
     {
         /// <summary>
         /// Divisor for the form width in the resize handlers. Each control's recorded width and
-        /// left are multiplied by Width / ScaleX, so a form twice this wide doubles every control's
+        /// left are multiplied by Width / OriginalWidth, so a form twice this wide doubles every control's
         /// width and left.
         /// </summary>
-        public static float ScaleX;//记录窗体的宽度
+        public static float OriginalWidth;//记录窗体的宽度
         /// <summary>
         /// Divisor for the form height, used the same way for control height and top.
         /// </summary>
-        public static float ScaleY;//记录窗体的高度
+        public static float OriginalHeight;//记录窗体的高度
 
         /// <summary>
         /// 设置控件的Tag属性以记录控件的初始位置和大小。
@@ -47,20 +47,20 @@ namespace WindowsFormsApp1
         /// <param name="e"></param>
         public static void Form1_Resize(object sender, EventArgs e)
         {
-            // Example: with ScaleX = 800 and a new width of 1200, newx is 1.5 and every recorded
+            // Example: with OriginalWidth = 800 and a new width of 1200, newx is 1.5 and every recorded
             // width and left grows by half.
-            float newx = (Form1.F1.Width) / ScaleX;//窗体新宽度比率
-            float newy = (Form1.F1.Height) / ScaleY;//窗体新高度比率
+            float newx = (Form1.F1.Width) / OriginalWidth;//窗体新宽度比率
+            float newy = (Form1.F1.Height) / OriginalHeight;//窗体新高度比率
             setControls(newx, newy, Form1.F1);//调用方法
         }
 
         /// <summary>
-        /// Same as Form1_Resize, applied to Form2.F2 with the same ScaleX and ScaleY.
+        /// Same as Form1_Resize, applied to Form2.F2 with the same OriginalWidth and OriginalHeight.
         /// </summary>
         public static void Form2_Resize(object sender, EventArgs e)
         {
-            float newx = (Form2.F2.Width) / ScaleX;//窗体新宽度比率
-            float newy = (Form2.F2.Height) / ScaleY;//窗体新高度比率
+            float newx = (Form2.F2.Width) / OriginalWidth;//窗体新宽度比率
+            float newy = (Form2.F2.Height) / OriginalHeight;//窗体新高度比率
             setControls(newx, newy, Form2.F2);//调用方法
         }
 
@@ -144,9 +144,9 @@ namespace WindowsFormsApp1
         /// </summary>
         public static void p_show()
         {
-            // Form1.count selects the displayed parameter group. Values with no case (10, or
+            // Form1.CurrentGroup selects the displayed parameter group. Values with no case (10, or
             // anything above 14) leave the grid untouched.
-            switch (Form1.count)
+            switch (Form1.CurrentGroup)
             {
                 case 0:
                     // A group is shown only after a full read, an Excel import, or a read of that

@@ -464,7 +464,7 @@ namespace WindowsFormsApp1
                 {
                     // As in Send_one: values are written only once they were read or imported, so
                     // the arrays' initial zeros never reach the drive.
-                    if (!(Allread_OK || ExcelImporter.import_OK)) { hint1(); return; }
+                    if (!(Allread_OK || ExcelImporter.import_OK)) { HintReadFirst(); return; }
                     Set_port(1);
                     port.Open();
                     read_port();
@@ -610,7 +610,7 @@ namespace WindowsFormsApp1
 
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 1:
                             if (P01read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -623,7 +623,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 2:
                             if (P02read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -636,7 +636,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 3:
                             if (P03read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -649,7 +649,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 4:
                             if (P04read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -662,7 +662,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 5:
                             if (P05read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -675,7 +675,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 6:
                             if (P06read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -688,7 +688,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 7:
                             if (P07read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -701,7 +701,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 8:
                             if (P08read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -714,7 +714,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 9:
                             if (P09read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -727,7 +727,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 11:
                             if (P11read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -740,7 +740,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 12:
                             if (P12read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -753,7 +753,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 13:
                             if (P13read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -766,7 +766,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                         case 14:
                             if (P14read_OK || Allread_OK || ExcelImporter.import_OK)//当页参数上传成功才能下载
@@ -779,7 +779,7 @@ namespace WindowsFormsApp1
                                     System.Threading.Thread.CurrentThread.Join(send_delay);
                                 }
                             }
-                            else { hint1(); return; }
+                            else { HintReadFirst(); return; }
                             break;
                     }
                     send_Time.Stop();
@@ -834,7 +834,7 @@ namespace WindowsFormsApp1
                 try
                 {
                     // The snapshot is taken only while Form2 is still locked. Setting Unlock
-                    // afterwards stops later calls, until Move has restored the values, from
+                    // afterwards stops later calls, until Restore has restored the values, from
                     // overwriting the saved values with trial-run values.
                     if (!Form2.Unlock)
                     {
@@ -872,7 +872,7 @@ namespace WindowsFormsApp1
 
         //速度定位模式
         public static void Hand_Run(short Pos_H,short Pos_L,short Spd,short Accdec) {
-            // Motion commands are refused until Memory has saved the values Move will restore.
+            // Motion commands are refused until Memory has saved the values Restore will write back.
             if (!Form2.Unlock)
             {
                 return;
@@ -999,13 +999,13 @@ namespace WindowsFormsApp1
                     ushort[] temp0901 = new ushort[1];
                     ushort[] temp0902 = new ushort[1];
                     ushort[] temp0903 = new ushort[1];
-                    int Pos = 1000;
-                    int Pos_H = 0;
+                    int Pos_H = 1000;
+                    int Pos_L = 0;
                     temp0004[0] = 8;
-                    if (Pos < 0) { temp0901[0] = (ushort)(65536 + Pos); }
-                    else { temp0901[0] = (ushort)Pos; }
-                    if (Pos_H < 0) { temp0902[0] = (ushort)(65536 + Pos_H); }
-                    else { temp0902[0] = (ushort)Pos_H; }
+                    if (Pos_H < 0) { temp0901[0] = (ushort)(65536 + Pos_H); }
+                    else { temp0901[0] = (ushort)Pos_H; }
+                    if (Pos_L < 0) { temp0902[0] = (ushort)(65536 + Pos_L); }
+                    else { temp0902[0] = (ushort)Pos_L; }
                     temp0903[0] = (ushort)Spd;
                     temp0900[0] = 1;
                     master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
@@ -1053,13 +1053,13 @@ namespace WindowsFormsApp1
                     ushort[] temp0901 = new ushort[1];
                     ushort[] temp0902 = new ushort[1];
                     ushort[] temp0903 = new ushort[1];
-                    int Pos = -1000;
-                    int Pos_H = 0;
+                    int Pos_H = -1000;
+                    int Pos_L = 0;
                     temp0004[0] = 8;
-                    if (Pos < 0) { temp0901[0] = (ushort)(65536 + Pos); }
-                    else { temp0901[0] = (ushort)Pos; }
-                    if (Pos_H < 0) { temp0902[0] = (ushort)(65536 + Pos_H); }
-                    else { temp0902[0] = (ushort)Pos_H; }
+                    if (Pos_H < 0) { temp0901[0] = (ushort)(65536 + Pos_H); }
+                    else { temp0901[0] = (ushort)Pos_H; }
+                    if (Pos_L < 0) { temp0902[0] = (ushort)(65536 + Pos_L); }
+                    else { temp0902[0] = (ushort)Pos_L; }
                     temp0903[0] = (ushort)Spd;
                     temp0900[0] = 1;
                     master.WriteMultipleRegistersAsync(1, 4, temp0004).Wait();
@@ -1166,9 +1166,9 @@ namespace WindowsFormsApp1
                     Set_port(2); //--修改COM口参数
                     port.Open(); //--打开COM口
                     read_port(); //--读取当前COM口参数信息
-                    ushort[] temp0201 = new ushort[1];
-                    temp0201[0] = 1;
-                    master.WriteMultipleRegistersAsync(1, 1201, temp0201).Wait();
+                    ushort[] temp1201 = new ushort[1];
+                    temp1201[0] = 1;
+                    master.WriteMultipleRegistersAsync(1, 1201, temp1201).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1195,12 +1195,12 @@ namespace WindowsFormsApp1
                     Set_port(2); //--修改COM口参数
                     port.Open(); //--打开COM口
                     read_port(); //--读取当前COM口参数信息
-                    ushort[] temp0201 = new ushort[1];
-                    temp0201[0] = 2;
-                    master.WriteMultipleRegistersAsync(1, 211, temp0201).Wait();
+                    ushort[] temp0211 = new ushort[1];
+                    temp0211[0] = 2;
+                    master.WriteMultipleRegistersAsync(1, 211, temp0211).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
-                    temp0201[0] = 0;
-                    master.WriteMultipleRegistersAsync(1, 211, temp0201).Wait();
+                    temp0211[0] = 0;
+                    master.WriteMultipleRegistersAsync(1, 211, temp0211).Wait();
                     System.Threading.Thread.CurrentThread.Join(send_delay);
                 }
                 catch (Exception e)
@@ -1213,7 +1213,7 @@ namespace WindowsFormsApp1
         }
         /// <summary>
         /// Homing: speed goes to 1204, then 1 to 1205 starts the move. 1204 is among the values
-        /// Move restores afterwards.
+        /// Restore writes back afterwards.
         /// </summary>
         public static void GO_Home(short Spd) {
             if (!Form2.Unlock)
@@ -1346,7 +1346,7 @@ namespace WindowsFormsApp1
         /// jogging and homing changed. This includes the enable register 306, which is set back to
         /// its saved value.
         /// </summary>
-        public static void Move() {
+        public static void Restore() {
             if (!Form2.Unlock)
             {
                 return;
@@ -1385,10 +1385,10 @@ namespace WindowsFormsApp1
 
         }
         /// <summary>
-        /// Builds a new RTU master on the shared port and copies the port settings from Form1 (F =
-        /// 1) or Form2 (F = 2). Any other value keeps the previous settings.
+        /// Builds a new RTU master on the shared port and copies the port settings from Form1
+        /// (form = 1) or Form2 (form = 2). Any other value keeps the previous settings.
         /// </summary>
-        public static void Set_port(int F) {
+        public static void Set_port(int form) {
             try
             {
                 master = ModbusSerialMaster.CreateRtu(port);
@@ -1398,7 +1398,7 @@ namespace WindowsFormsApp1
                 master.Transport.ReadTimeout = 300; // 设置读取超时
                 master.Transport.WriteTimeout = 300; // 设置写入超时
                 master.Transport.Retries = 3; // 设置重试次数
-                if (F == 1)
+                if (form == 1)
                 {
                     port.PortName = Form1.F1.comboBox1.Text;
                     port.BaudRate = Convert.ToInt32(Form1.F1.comboBox2.Text);
@@ -1413,7 +1413,7 @@ namespace WindowsFormsApp1
                     if (Form1.F1.comboBox3.Text.Substring(1, 1) == "O") { port.Parity = Parity.Odd; }
                     if (Form1.F1.comboBox3.Text.Substring(1, 1) == "E") { port.Parity = Parity.Even; }
                 }
-                if (F == 2)
+                if (form == 2)
                 {
                     port.PortName = Form2.F2.comboBox1.Text;
                     port.BaudRate = Convert.ToInt32(Form2.F2.comboBox2.Text);
@@ -1459,7 +1459,7 @@ namespace WindowsFormsApp1
             }
         }
         //读写判断，未读参数不能下载
-        public static void hint1() {
+        public static void HintReadFirst() {
             Form1.F1.label3.ForeColor = System.Drawing.Color.OrangeRed;
             Form1.F1.label3.Text = "当前页无参数值下载，请先上传参数！！！";
             port.Close();

@@ -74,7 +74,7 @@ namespace Tests
             Ui.Drive.Registers[301] = 42;
             Ui.Click(Ui.Form, "button1");
             Ui.ClickCell(Groups, 3, 0);
-            Assert.Equal(3, Form1.count);
+            Assert.Equal(3, Form1.CurrentGroup);
             Assert.Equal(16, Ui.Get(() => Parameters.Rows.Count));
             Assert.Equal("P03.15", Cell(15, "参数"));
             Assert.Equal((short)42, Cell(1, "当前值"));
@@ -200,7 +200,7 @@ namespace Tests
         [Fact]
         public void ResizingKeepsTheControlsInProportion()
         {
-            int width = (int)FormLayoutHelper.ScaleX;
+            int width = (int)FormLayoutHelper.OriginalWidth;
             string[] tag = Ui.Get(() => Parameters.Tag.ToString().Split(':'));
             Ui.Do(() => Ui.Form.Width = 2 * width);
             Assert.Equal(2 * int.Parse(tag[2]), Ui.Get(() => Parameters.Left));

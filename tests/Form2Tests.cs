@@ -159,9 +159,9 @@ namespace Tests
             Form2 form2 = Ui.OpenForm2();
             Button connect = Ui.Find<Button>(form2, "button1");
             string[] tag = Ui.Get(() => connect.Tag.ToString().Split(':'));
-            Ui.Do(() => form2.Width = 2 * (int)FormLayoutHelper.ScaleX);
+            Ui.Do(() => form2.Width = 2 * (int)FormLayoutHelper.OriginalWidth);
             Assert.Equal(2 * int.Parse(tag[2]), Ui.Get(() => connect.Left));
-            Ui.Do(() => form2.Width = (int)FormLayoutHelper.ScaleX);
+            Ui.Do(() => form2.Width = (int)FormLayoutHelper.OriginalWidth);
             Assert.Equal(int.Parse(tag[0]), Ui.Get(() => connect.Width));
         }
     }
