@@ -11,8 +11,8 @@ namespace WindowsFormsApp1
     {
         /// <summary>
         /// Divisor for the form width in the resize handlers. Each control's recorded width and
-        /// left are multiplied by Width / OriginalWidth, so a form twice this wide doubles every control's
-        /// width and left.
+        /// left are multiplied by Width / OriginalWidth, so a form twice this wide doubles every
+        /// control's width and left.
         /// </summary>
         public static float OriginalWidth;//记录窗体的宽度
         /// <summary>
@@ -47,8 +47,8 @@ namespace WindowsFormsApp1
         /// <param name="e"></param>
         public static void Form1_Resize(object sender, EventArgs e)
         {
-            // Example: with OriginalWidth = 800 and a new width of 1200, newx is 1.5 and every recorded
-            // width and left grows by half.
+            // Example: with OriginalWidth = 800 and a new width of 1200, newx is 1.5 and every
+            // recorded width and left grows by half.
             float newx = (Form1.F1.Width) / OriginalWidth;//窗体新宽度比率
             float newy = (Form1.F1.Height) / OriginalHeight;//窗体新高度比率
             setControls(newx, newy, Form1.F1);//调用方法
