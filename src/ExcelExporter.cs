@@ -127,8 +127,7 @@ namespace WindowsFormsApp1
 
 
 
-            ICellStyle cellStyle = null;//给单元格设置样式
-            cellStyle = workbook.CreateCellStyle();
+            ICellStyle cellStyle = workbook.CreateCellStyle();//给单元格设置样式
             cellStyle.Alignment = HorizontalAlignment.Center;//水平居中
             cellStyle.VerticalAlignment = VerticalAlignment.Center;//垂直居中
 

@@ -66,7 +66,7 @@ namespace WindowsFormsApp1
             catch (Exception ex)
             {
                 Form1.F1.label3.ForeColor = System.Drawing.Color.OrangeRed;
-                Form1.F1.label3.Text = ex.Message.ToString() + " 导入失败导入文件可能被占用，或无效文件内容";
+                Form1.F1.label3.Text = ex.Message + " 导入失败导入文件可能被占用，或无效文件内容";
                 return;
             }
             stopwatch = new Stopwatch();
@@ -106,9 +106,8 @@ namespace WindowsFormsApp1
                             // Every row is validated into tempvalue before any register array is
                             // written, so one bad cell leaves all arrays unchanged.
                             // Only values that fit a register, from -65536 to 65535, pass.
-                            if (int.TryParse(GetCellValue(row.GetCell(1)), out int temInt) && temInt >= -65536 && temInt <= 65535)
+                            if (int.TryParse(GetCellValue(row.GetCell(1)), out int data) && data >= -65536 && data <= 65535)
                             {
-                                var data = int.Parse(GetCellValue(row.GetCell(1)));
                                 if (data < 0)
                                 {
                                     // Negative values go back to unsigned register form: -1

@@ -100,108 +100,94 @@ namespace WindowsFormsApp1
                     read_port();
                     for (int i = 0; i < Page00Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
                         // Reads one register per request, with a 2 ms pause between requests.
                         // Register address is the group base plus the index, so group 0 covers 0
                         // to 19.
-                        _temp = master.ReadHoldingRegisters(1, (ushort)i, 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)i, 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page00Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page01Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i+100), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i+100), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page01Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page02Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i+200), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i+200), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page02Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page03Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 300), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 300), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page03Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page04Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 400), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 400), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page04Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page05Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 500), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 500), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page05Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page06Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 600), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 600), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page06Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page07Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 700), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 700), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page07Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page08Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 800), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 800), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page08Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page09Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 900), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 900), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page09Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page11Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1100), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1100), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page11Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page12Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1200), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1200), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page12Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page13Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1300), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1300), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page13Values[i] = _temp[0];
                     }
                     for (int i = 0; i < Page14Values.Length; i++)
                     {
-                        ushort[] _temp = new ushort[1];
-                        _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1400), 1);
+                        ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1400), 1);
                         System.Threading.Thread.CurrentThread.Join(2);
                         Page14Values[i] = _temp[0];
                     }
                     read_Time.Stop();
                     // Elapsed time shown in seconds. For example, 3450 ms is displayed as 3.45.
-                    double time = (double)read_Time.ElapsedMilliseconds / 1000.0;
+                    double time = read_Time.ElapsedMilliseconds / 1000.0;
                     Form1.F1.label3.ForeColor = System.Drawing.Color.Green;
                     Form1.F1.label3.Text = "参数上传成功!!!耗时"+time.ToString()+"s";
                     // Set only after every group was read, so any exception part way through
@@ -241,8 +227,7 @@ namespace WindowsFormsApp1
                         case 0:
                             for (int i = 0; i < Page00Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)i, 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)i, 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page00Values[i] = _temp[0];
                             }
@@ -259,8 +244,7 @@ namespace WindowsFormsApp1
                         case 1:
                             for (int i = 0; i < Page01Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i+100), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i+100), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page01Values[i] = _temp[0];
                             }
@@ -273,8 +257,7 @@ namespace WindowsFormsApp1
                         case 2:
                             for (int i = 0; i < Page02Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i+200), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i+200), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page02Values[i] = _temp[0];
                             }
@@ -287,8 +270,7 @@ namespace WindowsFormsApp1
                         case 3:
                             for (int i = 0; i < Page03Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 300), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 300), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page03Values[i] = _temp[0];
                             }
@@ -301,8 +283,7 @@ namespace WindowsFormsApp1
                         case 4:
                             for (int i = 0; i < Page04Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 400), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 400), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page04Values[i] = _temp[0];
                             }
@@ -315,8 +296,7 @@ namespace WindowsFormsApp1
                         case 5:
                             for (int i = 0; i < Page05Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 500), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 500), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page05Values[i] = _temp[0];
                             }
@@ -329,8 +309,7 @@ namespace WindowsFormsApp1
                         case 6:
                             for (int i = 0; i < Page06Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 600), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 600), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page06Values[i] = _temp[0];
                             }
@@ -343,8 +322,7 @@ namespace WindowsFormsApp1
                         case 7:
                             for (int i = 0; i < Page07Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 700), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 700), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page07Values[i] = _temp[0];
                             }
@@ -357,8 +335,7 @@ namespace WindowsFormsApp1
                         case 8:
                             for (int i = 0; i < Page08Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 800), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 800), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page08Values[i] = _temp[0];
                             }
@@ -371,8 +348,7 @@ namespace WindowsFormsApp1
                         case 9:
                             for (int i = 0; i < Page09Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 900), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 900), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page09Values[i] = _temp[0];
                             }
@@ -385,8 +361,7 @@ namespace WindowsFormsApp1
                         case 11:
                             for (int i = 0; i < Page11Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1100), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1100), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page11Values[i] = _temp[0];
                             }
@@ -399,8 +374,7 @@ namespace WindowsFormsApp1
                         case 12:
                             for (int i = 0; i < Page12Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1200), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1200), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page12Values[i] = _temp[0];
                             }
@@ -413,8 +387,7 @@ namespace WindowsFormsApp1
                         case 13:
                             for (int i = 0; i < Page13Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1300), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1300), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page13Values[i] = _temp[0];
                             }
@@ -427,8 +400,7 @@ namespace WindowsFormsApp1
                         case 14:
                             for (int i = 0; i < Page14Values.Length; i++)
                             {
-                                ushort[] _temp = new ushort[1];
-                                _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1400), 1);
+                                ushort[] _temp = master.ReadHoldingRegisters(1, (ushort)(i + 1400), 1);
                                 System.Threading.Thread.CurrentThread.Join(2);
                                 Page14Values[i] = _temp[0];
                             }
@@ -440,7 +412,7 @@ namespace WindowsFormsApp1
                             break;
                     }
                     read_Time.Stop();
-                    double time = (double)read_Time.ElapsedMilliseconds / 1000.0;
+                    double time = read_Time.ElapsedMilliseconds / 1000.0;
                     Form1.F1.label3.ForeColor = System.Drawing.Color.Green;
                     Form1.F1.label3.Text = "参数上传成功!!!耗时"+time.ToString()+"s";
                 }
@@ -569,7 +541,7 @@ namespace WindowsFormsApp1
                         System.Threading.Thread.CurrentThread.Join(send_delay);
                     }
                     send_Time.Stop();
-                    double time = (double)send_Time.ElapsedMilliseconds / 1000.0;
+                    double time = send_Time.ElapsedMilliseconds / 1000.0;
                     Form1.F1.label3.ForeColor = Color.Green;
                     Form1.F1.label3.Text = "参数写入成功!!!耗时" + time.ToString() + "s";
                 }
@@ -783,7 +755,7 @@ namespace WindowsFormsApp1
                             break;
                     }
                     send_Time.Stop();
-                    double time = (double)send_Time.ElapsedMilliseconds / 1000.0;
+                    double time = send_Time.ElapsedMilliseconds / 1000.0;
                     Form1.F1.label3.ForeColor = System.Drawing.Color.Green;
                     Form1.F1.label3.Text = "参数写入成功!!!耗时" + time.ToString() + "s";
                 }
@@ -806,10 +778,10 @@ namespace WindowsFormsApp1
                     port.Open();
                     read_port();
                     ushort[] _temp = new ushort[] { 1 };
-                    master.WriteMultipleRegistersAsync(byte.Parse("1"), ushort.Parse("912"), _temp).Wait();
+                    master.WriteMultipleRegistersAsync(1, 912, _temp).Wait();
                     // The drive gets a full second to finish storing before the check.
                     System.Threading.Thread.CurrentThread.Join(1000);
-                    if (master.ReadHoldingRegisters(byte.Parse("1"), ushort.Parse("912"), ushort.Parse("1"))[0]==2) {
+                    if (master.ReadHoldingRegisters(1, 912, 1)[0]==2) {
                         Form1.F1.label3.ForeColor = System.Drawing.Color.Green;
                         Form1.F1.label3.Text = "断电保持区写入成功!!!";
                     }
@@ -864,7 +836,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //关闭COM口
             }
@@ -930,7 +902,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -967,7 +939,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1022,7 +994,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1076,7 +1048,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1108,7 +1080,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1146,7 +1118,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1174,7 +1146,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1206,7 +1178,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1239,7 +1211,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1267,7 +1239,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1295,20 +1267,16 @@ namespace WindowsFormsApp1
                     Set_port(2); //--修改COM口参数
                     port.Open(); //--打开COM口
                     // No read_port call here; the first real read is the enable register itself.
-                    ushort[] av = new ushort[1];
-                    ushort[] As = new ushort[1];
-                    ushort[] stdR = new ushort[2];
-                    ushort[] motorR = new ushort[2];
                     // The only place the cached enable state P0306 is refreshed.
                     P0306 = master.ReadHoldingRegisters(1, 306, 1);
                     System.Threading.Thread.CurrentThread.Join(2);
-                    av = master.ReadHoldingRegisters(1, 913, 1);
+                    ushort[] av = master.ReadHoldingRegisters(1, 913, 1);
                     System.Threading.Thread.CurrentThread.Join(2);
-                    As = master.ReadHoldingRegisters(1, 920, 1);
+                    ushort[] As = master.ReadHoldingRegisters(1, 920, 1);
                     System.Threading.Thread.CurrentThread.Join(2);
-                    stdR = master.ReadHoldingRegisters(1, 1216, 2);
+                    ushort[] stdR = master.ReadHoldingRegisters(1, 1216, 2);
                     System.Threading.Thread.CurrentThread.Join(2);
-                    motorR = master.ReadHoldingRegisters(1, 1218, 2);
+                    ushort[] motorR = master.ReadHoldingRegisters(1, 1218, 2);
                     System.Threading.Thread.CurrentThread.Join(2);
                     Form2.F2.label7.Text = Convert.ToString(FormLayoutHelper.UsToS(av[0]));
                     Form2.F2.label8.Text = Convert.ToString(FormLayoutHelper.UsToS(As[0]));
@@ -1335,7 +1303,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                     Form2.F2.timer1.Enabled = true; //重启定时器
                 }
                 port.Close(); //--关闭COM口
@@ -1378,7 +1346,7 @@ namespace WindowsFormsApp1
                 catch (Exception e)
                 {
                     Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                    Form2.F2.label15.Text = e.Message.ToString();
+                    Form2.F2.label15.Text = e.Message;
                 }
                 port.Close(); //--关闭COM口
             }
@@ -1435,9 +1403,9 @@ namespace WindowsFormsApp1
                 // Errors are shown on both forms, because this method does not know which one is
                 // visible, and passed on so the caller doesn't open the port with old settings.
                 Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                Form2.F2.label15.Text = e.Message.ToString();
+                Form2.F2.label15.Text = e.Message;
                 Form1.F1.label3.ForeColor = System.Drawing.Color.OrangeRed;
-                Form1.F1.label3.Text = e.Message.ToString();
+                Form1.F1.label3.Text = e.Message;
                 throw;
             }
             // Leaves the port closed so the caller's Open applies the new settings.
@@ -1453,9 +1421,9 @@ namespace WindowsFormsApp1
             catch (Exception e)
             {
                 Form2.F2.label15.ForeColor = System.Drawing.Color.OrangeRed;
-                Form2.F2.label15.Text = e.Message.ToString();
+                Form2.F2.label15.Text = e.Message;
                 Form1.F1.label3.ForeColor = System.Drawing.Color.OrangeRed;
-                Form1.F1.label3.Text = e.Message.ToString();
+                Form1.F1.label3.Text = e.Message;
             }
         }
         //读写判断，未读参数不能下载
