@@ -54,28 +54,28 @@ namespace WindowsFormsApp1
 
 
             string SaveFileName = "";
-            SaveFileDialog saveDilg = new SaveFileDialog();
+            SaveFileDialog saveDialog = new SaveFileDialog();
             // 设置文件类型 
-            saveDilg.DefaultExt = "xls";
+            saveDialog.DefaultExt = "xls";
             // The chosen file's extension decides the format further down. Only ".xls" and ".xlsx"
             // produce a file.
-            saveDilg.Filter = "*.xls|*.xlsx";
+            saveDialog.Filter = "*.xls|*.xlsx";
             // 保存对话框是否记忆上次打开的目录 
-            saveDilg.RestoreDirectory = true;
+            saveDialog.RestoreDirectory = true;
             // 设置保存对话框的标题 
-            saveDilg.Title = "Excel文件保存路径";
-            saveDilg.FileName = fileName;
+            saveDialog.Title = "Excel文件保存路径";
+            saveDialog.FileName = fileName;
 
             MemoryStream memoryStream = new MemoryStream();
             // 如果用户选择的路径 
-            if (System.Windows.Forms.DialogResult.OK == saveDilg.ShowDialog())
+            if (System.Windows.Forms.DialogResult.OK == saveDialog.ShowDialog())
             {
                 // Timing starts once a path is chosen and includes the lock check.
                 stopwatch = new Stopwatch();
                 stopwatch.Start();
                 // 获取用户输入的文件路径
 
-                SaveFileName = saveDilg.FileName;
+                SaveFileName = saveDialog.FileName;
                 // A file open elsewhere (for example in Excel) fails the probe. The user is told
                 // the path and nothing is written.
                 if (CheckFiles(SaveFileName) == false)

@@ -21,10 +21,10 @@ namespace WindowsFormsApp1
         /// </summary>
         private static readonly Action[] GroupLoaders =
         {
-            ParameterGridLoader.P00_Iint, ParameterGridLoader.P01_Iint, ParameterGridLoader.P02_Iint, ParameterGridLoader.P03_Iint,
-            ParameterGridLoader.P04_Iint, ParameterGridLoader.P05_Iint, ParameterGridLoader.P06_Iint, ParameterGridLoader.P07_Iint,
-            ParameterGridLoader.P08_Iint, ParameterGridLoader.P09_Iint, ParameterGridLoader.P10_Iint, ParameterGridLoader.P11_Iint,
-            ParameterGridLoader.P12_Iint, ParameterGridLoader.P13_Iint, ParameterGridLoader.P14_Iint, ParameterGridLoader.P15_Iint
+            ParameterGridLoader.P00_Init, ParameterGridLoader.P01_Init, ParameterGridLoader.P02_Init, ParameterGridLoader.P03_Init,
+            ParameterGridLoader.P04_Init, ParameterGridLoader.P05_Init, ParameterGridLoader.P06_Init, ParameterGridLoader.P07_Init,
+            ParameterGridLoader.P08_Init, ParameterGridLoader.P09_Init, ParameterGridLoader.P10_Init, ParameterGridLoader.P11_Init,
+            ParameterGridLoader.P12_Init, ParameterGridLoader.P13_Init, ParameterGridLoader.P14_Init, ParameterGridLoader.P15_Init
         };
 
         public Form1()
@@ -37,8 +37,8 @@ namespace WindowsFormsApp1
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            ParameterGridLoader.P_Iint();
-            ParameterGridLoader.P00_Iint();
+            ParameterGridLoader.P_Init();
+            ParameterGridLoader.P00_Init();
             comboBox1.Items.AddRange(SerialPort.GetPortNames());
             comboBox2.SelectedIndex = 0;
             comboBox3.SelectedIndex = 0;

@@ -12,7 +12,7 @@ namespace WindowsFormsApp1
     public class ParameterGridLoader
     {
         //表格初始化
-        public static void P_Iint()
+        public static void P_Init()
         {
             Form1.F1.dataGridView2.Rows.Add(16);
 
@@ -24,7 +24,7 @@ namespace WindowsFormsApp1
             }
 
             // Row i of the group grid is group Pi, so these descriptions are tied to row order.
-            // Each group's parameter loader is the method PNN_Iint with the same number.
+            // Each group's parameter loader is the method PNN_Init with the same number.
             Form1.F1.dataGridView2.Rows[0].Cells["组说明"].Value = "模式选择，位置控制参数";
             Form1.F1.dataGridView2.Rows[1].Cells["组说明"].Value = "速度控制与转矩限制参数";
             Form1.F1.dataGridView2.Rows[2].Cells["组说明"].Value = "模拟量控制，I/O强制与取反";
@@ -49,7 +49,7 @@ namespace WindowsFormsApp1
         /// The cells below are written by fixed index up to row 19, so the array must hold at least
         /// 20 entries or those writes throw.
         /// </summary>
-        public static void P00_Iint()
+        public static void P00_Init()
         {
             // The rows are cleared before adding, so switching between groups replaces the list
             // instead of appending to the previous group's rows.
@@ -186,7 +186,7 @@ namespace WindowsFormsApp1
         /// Same layout as P00, for group P01. The cells are written by index up to row 14, so
         /// Page01Values must have at least 15 entries.
         /// </summary>
-        public static void P01_Iint()
+        public static void P01_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page01Values.Length);
@@ -296,7 +296,7 @@ namespace WindowsFormsApp1
         /// Loader for group P02. The cells are written up to row 15, so Page02Values needs at least
         /// 16 entries.
         /// </summary>
-        public static void P02_Iint()
+        public static void P02_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page02Values.Length);
@@ -408,7 +408,7 @@ namespace WindowsFormsApp1
         /// Loader for group P03. The cells are written up to row 15, so Page03Values needs at least
         /// 16 entries.
         /// </summary>
-        public static void P03_Iint()
+        public static void P03_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page03Values.Length);
@@ -514,7 +514,7 @@ namespace WindowsFormsApp1
         /// Loader for group P04. The cells are written up to row 10, so Page04Values needs at least
         /// 11 entries.
         /// </summary>
-        public static void P04_Iint()
+        public static void P04_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page04Values.Length);
@@ -597,7 +597,7 @@ namespace WindowsFormsApp1
         /// Loader for group P05. The cells are written up to row 15, so Page05Values needs at least
         /// 16 entries.
         /// </summary>
-        public static void P05_Iint()
+        public static void P05_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page05Values.Length);
@@ -699,7 +699,7 @@ namespace WindowsFormsApp1
         /// Loader for group P06. The cells are written up to row 12, so Page06Values needs at least
         /// 13 entries.
         /// </summary>
-        public static void P06_Iint()
+        public static void P06_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page06Values.Length);
@@ -795,7 +795,7 @@ namespace WindowsFormsApp1
         /// Loader for group P07. The cells are written up to row 15, so Page07Values needs at least
         /// 16 entries.
         /// </summary>
-        public static void P07_Iint()
+        public static void P07_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page07Values.Length);
@@ -897,7 +897,7 @@ namespace WindowsFormsApp1
         /// Loader for group P08. The cells are written up to row 11, so Page08Values needs at least
         /// 12 entries.
         /// </summary>
-        public static void P08_Iint()
+        public static void P08_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page08Values.Length);
@@ -984,7 +984,7 @@ namespace WindowsFormsApp1
         /// Loader for group P09, the largest table. The cells are written up to row 35, so
         /// Page09Values needs at least 36 entries.
         /// </summary>
-        public static void P09_Iint()
+        public static void P09_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page09Values.Length);
@@ -1192,7 +1192,7 @@ namespace WindowsFormsApp1
         /// Groups P10 and P12 to P15 only get their name column. All other cells stay empty, and
         /// explain shows no help text for them.
         /// </summary>
-        public static void P10_Iint()
+        public static void P10_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page10Values.Length);
@@ -1209,7 +1209,7 @@ namespace WindowsFormsApp1
         /// Loader for group P11. The cells are written up to row 2, so Page11Values needs at least
         /// 3 entries.
         /// </summary>
-        public static void P11_Iint()
+        public static void P11_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page11Values.Length);
@@ -1247,7 +1247,7 @@ namespace WindowsFormsApp1
 
         }
 
-        public static void P12_Iint()
+        public static void P12_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page12Values.Length);
@@ -1259,7 +1259,7 @@ namespace WindowsFormsApp1
 
         }
 
-        public static void P13_Iint()
+        public static void P13_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page13Values.Length);
@@ -1271,7 +1271,7 @@ namespace WindowsFormsApp1
 
         }
 
-        public static void P14_Iint()
+        public static void P14_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page14Values.Length);
@@ -1283,7 +1283,7 @@ namespace WindowsFormsApp1
 
         }
 
-        public static void P15_Iint()
+        public static void P15_Init()
         {
             Form1.F1.dataGridView1.Rows.Clear();
             Form1.F1.dataGridView1.Rows.Add(ModbusController.Page15Values.Length);
