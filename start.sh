@@ -18,5 +18,5 @@ drive_pid=$!
 if [ -n "$DISPLAY" ]; then
     mono src/bin/Debug/net48/WindowsFormsApp1.exe
 else
-    xvfb-run -a mono src/bin/Debug/net48/WindowsFormsApp1.exe
+    xvfb-run -a -s "-noreset -screen 0 1280x1024x24" mono src/bin/Debug/net48/WindowsFormsApp1.exe
 fi

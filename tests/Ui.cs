@@ -33,7 +33,19 @@ namespace Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => socat.Kill();
+            Thread thread = null;
+            // Under Mono, a window thread still running at exit is aborted wherever it is, mid-paint
+            // too, and the finalizers that follow then wait on the display for ever: end it first,
+            // while the line to the drive is still there for what the closing windows write.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                if (Form != null)
+                {
+                    Form.Invoke((Action)Application.ExitThread);
+                    thread.Join();
+                }
+                socat.Kill();
+            };
             while (!File.Exists(Path.Combine(Folder, "drive")))
                 Thread.Sleep(20);
             Drive = new Drive(Path.Combine(Folder, "drive"));
@@ -41,7 +53,7 @@ namespace Tests
             // Shown, not Load: under Mono, Load comes before the window exists, and an Invoke then
             // runs on the calling thread, beside the window's own first layout.
             ManualResetEvent shown = new ManualResetEvent(false);
-            Thread thread = new Thread(() =>
+            thread = new Thread(() =>
             {
                 Form1 form = new Form1();
                 form.Shown += (s, e) => shown.Set();
